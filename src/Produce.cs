@@ -54,7 +54,7 @@ namespace DALTEVIA
                 string kod = Str.Substring(i, Str.Length - i);
                 try
                 {
-                    int deger = Convert.ToInt32(kod);
+                    int deger = int.Parse(kod, System.Globalization.NumberStyles.None);
                     Str = sonuc.Substring(0, sonuc.Length - (sonuc.Length - i));
                     deger++;
                     Str += deger.ToString().PadLeft(kod.Length, '0');

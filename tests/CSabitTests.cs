@@ -28,6 +28,7 @@ namespace DALTEVIA.Tests
         [InlineData("ABC-009", "ABC-010")]
         [InlineData("FT2023-0999", "FT2023-1000")]
         [InlineData("A99", "A100")]
+        [InlineData("FT 0001", "FT 0002")]
         [InlineData("ABC", "ABC0")]
         public void KodArtirCountsUpTheEndingNumber(string kod, string sonraki)
         {
