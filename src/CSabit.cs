@@ -9,8 +9,7 @@ namespace DALTEVIA
         static string RegPath = "Software\\TELVENOR\\DALTEVIA";
         public static string GetMacListAddressGuid()
         {
-            string sonuc = "";
-            sonuc = RegOku("id");
+            string sonuc = RegOku("id");
             if (sonuc == "")
             {
                 sonuc = Guid.NewGuid().ToString();
