@@ -54,7 +54,7 @@ namespace DALTEVIA
                 try
                 {
                     int deger = int.Parse(kod, System.Globalization.NumberStyles.None);
-                    Str = sonuc.Substring(0, sonuc.Length - (sonuc.Length - i));
+                    Str = sonuc.Substring(0, i);
                     deger++;
                     Str += deger.ToString().PadLeft(kod.Length, '0');
                     return Str;
