@@ -35,7 +35,7 @@ namespace DALTEVIA
         {
             try
             {
-                Microsoft.Win32.Registry.CurrentUser.CreateSubKey(RegPath, Microsoft.Win32.RegistryKeyPermissionCheck.Default).SetValue(Parametre, Deger.ToString());
+                Microsoft.Win32.Registry.CurrentUser.CreateSubKey(RegPath, Microsoft.Win32.RegistryKeyPermissionCheck.Default).SetValue(Parametre, Deger);
                 return true;
             }
             catch
