@@ -79,7 +79,7 @@ namespace DALTEVIA
                     using (var cTransform = tdes.CreateEncryptor())
                     {
                         byte[] transformedBytes = cTransform.TransformFinalBlock(byteArray, 0, byteArray.Length);
-                        return Convert.ToBase64String(transformedBytes, 0, transformedBytes.Length);
+                        return Convert.ToBase64String(transformedBytes);
                     }
                 }
             }
