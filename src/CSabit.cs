@@ -50,7 +50,7 @@ namespace DALTEVIA
             Str = Str.Replace('-', '~');
             for (int i = 0; i < Str.Length; i++)
             {
-                string kod = Str.Substring(i, Str.Length - i);
+                string kod = Str.Substring(i);
                 try
                 {
                     int deger = int.Parse(kod, System.Globalization.NumberStyles.None);
